@@ -1,0 +1,54 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Counts presses of the stir button; Update does nothing with the count yet.
+/// </summary>
+public class Revolvedor : MonoBehaviour
+{
+    private int var;
+
+    public GameObject lanzar;
+
+ 
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        var = 0;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        switch (var)
+        {
+            case 0:
+                break;
+            case 1:
+                break;
+            case 2:
+                break;
+        }
+    }
+
+    public void Revolver()
+    {
+        var++;
+    }
+
+    public void Lanzar()
+    {
+        
+    }
+
+    /// <summary>
+    /// Reloading the game scene resets every count, while the static fields in Botones and Inicio
+    /// keep their values.
+    /// </summary>
+    public void Repetir()
+    {
+        SceneManager.LoadScene("juego");
+
+    }
+}
