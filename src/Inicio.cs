@@ -21,7 +21,7 @@ public class Inicio : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        var_info = 0;
+        var_info = 1;
         botones_inicio.SetActive(true);
         informacion.SetActive(false);
     }

@@ -58,9 +58,8 @@ public class Puntaje : MonoBehaviour
 
     public void Conteo()
     {
-        // Each label is written from the opposite colour's count.
-        N_blancas.text = negras.ToString();
-        N_negras.text = blancas.ToString();
+        N_blancas.text = blancas.ToString();
+        N_negras.text = negras.ToString();
         Puntajes();
     }
 

@@ -39,7 +39,7 @@ public class Revolvedor : MonoBehaviour
 
     public void Lanzar()
     {
-        
+        lanzar.SetActive(true);
     }
 
     /// <summary>
