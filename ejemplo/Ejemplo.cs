@@ -160,9 +160,9 @@ public static class Ejemplo
     {
         if (!o.activeSelf) return;
         string linea = sangria + o.name;
-        if (o.GetComponent<Text>() != null) linea += ": " + o.GetComponent<Text>().text;
-        if (o.GetComponent<InputField>() != null) linea += ": " + o.GetComponent<InputField>().text;
-        if (o.GetComponent<Image>() != null) linea += ": relleno " + o.GetComponent<Image>().fillAmount;
+        if (o.GetComponent<Text>() is Text t) linea += ": " + t.text;
+        if (o.GetComponent<InputField>() is InputField campo) linea += ": " + campo.text;
+        if (o.GetComponent<Image>() is Image imagen) linea += ": relleno " + imagen.fillAmount;
         // A bean in the basket shows the side that lies up.
         if (o.transform.parent?.GetComponent<Canasto>() != null) linea += o.transform.up.y < 0 ? ": negra" : ": blanca";
         Console.WriteLine(linea);
