@@ -740,10 +740,12 @@ public class Simulador : MonoBehaviour
     }
     /// <summary>
     /// Throws total_habas beans, shows each in the next free slot, then records the throw. It
-    /// relies on Start having filled the lists and set total_habas.
+    /// relies on Start having filled the lists and set total_habas, and does nothing once the
+    /// session's lanzamientos throws are made.
     /// </summary>
     public void Simular()
     {
+            if (lanzamiento >= lanzamientos) return;
             // Reset the per-throw counts. The running totals are deliberately left alone.
             n_b = 0;
             n_n = 0;

@@ -113,14 +113,17 @@ public class Pruebas
     [Fact]
     public void ElLanzamientoCuentaYPuntuaLasHabasDelCanasto()
     {
-        string[] p = Jugar("Ocho", "Nivel=Solo Juego", "Jugar", "Revolver", "Lanzar", "Repetir");
-        string lanzado = p[^2];
-        int negras = Lineas(lanzado).Count(l => l.StartsWith("h_") && l.EndsWith(": negra"));
-        int blancas = Lineas(lanzado).Count(l => l.StartsWith("h_") && l.EndsWith(": blanca"));
-        Assert.Equal(8, negras + blancas);
-        Assert.Equal(negras.ToString(), Valor(lanzado, "N_negras"));
-        Assert.Equal(blancas.ToString(), Valor(lanzado, "N_blancas"));
-        Assert.Equal(Puntos(blancas, negras).ToString(), Valor(lanzado, "N_puntos"));
+        // Four throws, so that swapped counters show even if some throws split evenly.
+        string[] p = Jugar("Ocho", "Nivel=Solo Juego", "Jugar", "Revolver", "Lanzar", "Repetir", "Lanzar", "Repetir", "Lanzar", "Repetir", "Lanzar", "Repetir");
+        foreach (string lanzado in new[] { p[5], p[7], p[9], p[11] })
+        {
+            int negras = Lineas(lanzado).Count(l => l.StartsWith("h_") && l.EndsWith(": negra"));
+            int blancas = Lineas(lanzado).Count(l => l.StartsWith("h_") && l.EndsWith(": blanca"));
+            Assert.Equal(8, negras + blancas);
+            Assert.Equal(negras.ToString(), Valor(lanzado, "N_negras"));
+            Assert.Equal(blancas.ToString(), Valor(lanzado, "N_blancas"));
+            Assert.Equal(Puntos(blancas, negras).ToString(), Valor(lanzado, "N_puntos"));
+        }
         Assert.DoesNotContain(Lineas(p[^1]), l => l.StartsWith("h_"));
     }
 
