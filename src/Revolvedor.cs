@@ -6,7 +6,7 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class Revolvedor : MonoBehaviour
 {
-    private int var;
+    private int var_revolver;
 
     public GameObject lanzar;
 
@@ -15,13 +15,13 @@ public class Revolvedor : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        var = 0;
+        var_revolver = 0;
     }
 
     // Update is called once per frame
     void Update()
     {
-        switch (var)
+        switch (var_revolver)
         {
             case 0:
                 break;
@@ -34,7 +34,7 @@ public class Revolvedor : MonoBehaviour
 
     public void Revolver()
     {
-        var++;
+        var_revolver++;
     }
 
     public void Lanzar()
