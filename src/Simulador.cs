@@ -47,7 +47,7 @@ public class Simulador : MonoBehaviour
     /// Next free bean slot. It keeps growing across throws, so each throw draws its beans in fresh
     /// slots after the previous throw's beans.
     /// </summary>
-    int var_lanzamiento;
+    int var_haba;
     public Text total_blancas;
     public Text total_negras;
     public Text total_puntos;
@@ -761,21 +761,21 @@ public class Simulador : MonoBehaviour
                 {
                     // The other bean in the pair is hidden explicitly, so the slot always shows
                     // exactly one colour.
-                    habas_blancas[var_lanzamiento].SetActive(true);
-                    habas_negras[var_lanzamiento].SetActive(false);
+                    habas_blancas[var_haba].SetActive(true);
+                    habas_negras[var_haba].SetActive(false);
                     n_habas_blancas++;
                     n_b++;
                 }
                 else if (color == 1)
                 {
-                    habas_blancas[var_lanzamiento].SetActive(false);
-                    habas_negras[var_lanzamiento].SetActive(true);
+                    habas_blancas[var_haba].SetActive(false);
+                    habas_negras[var_haba].SetActive(true);
                     n_habas_negras++;
                     n_n++;
                 }
                 // Advances once per bean, whatever colour it came up. After a full 4-bean session
                 // it reaches 100.
-                var_lanzamiento++;
+                var_haba++;
             }   
             // Incremented before Tabular, which reads it as a 1-based throw number.
             lanzamiento++;
