@@ -438,8 +438,8 @@ public class Simulador : MonoBehaviour
                 break;
         }     
         
-        // The order of these calls fixes each bean's slot index, so hablanca N must be added N-th
-        // to match the white bean in the same spot.
+        // The order of these calls fixes each bean's slot index, so habablanca N must be added
+        // N-th to match the black bean in the same spot.
         habas_blancas.Add(habablanca1);
         habas_blancas.Add(habablanca2);
         habas_blancas.Add(habablanca3);

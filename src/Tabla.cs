@@ -120,9 +120,9 @@ public class Tabla : MonoBehaviour
         ingresoBlancas10.text = lanzamientos27;
         ingresoNegras10.text = lanzamientos28;
         ingresoPuntos10.text = lanzamientos29;
-        // Ten rounds times Inicio.cantidad; with cantidad 3, maximo is 30.
+        // Ten rounds times Inicio.cantidad; with four beans, maximo is 40.
         maximo = Inicio.cantidad * 10;
-        // maximo is a float, so this is float division: a total of 15 against 30 fills half the
+        // maximo is a float, so this is float division: a total of 20 against 40 fills half the
         // bar. If maximo is 0 the ratio is infinite or NaN.
         BarraBlancas.fillAmount = BlancasTotal / maximo;
         BarraNegras.fillAmount = NegrasTotal / maximo;
